@@ -13,6 +13,24 @@ namespace DFGRIDLib {
     [TypeLibType(TypeLibTypeFlags.FControl|TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     public class DfgridClass : _DDfgrid, Dfgrid, _DDfgridEvents_Event {
+        [DispId(1)]
+        public virtual extern short NumRows { get; set; }
+        
+        [DispId(2)]
+        public virtual extern short NumCols { get; set; }
+        
+        public virtual extern event _DDfgridEvents_OnExecuteUserFuncEventHandler OnExecuteUserFunc;
+        
+        public virtual extern event _DDfgridEvents_OnClickEventHandler OnClick;
+        
+        public virtual extern event _DDfgridEvents_OnActivePageEventHandler OnActivePage;
+        
+        public virtual extern event _DDfgridEvents_OnModifiedEventHandler OnModified;
+        
+        public virtual extern event _DDfgridEvents_OnButtonClickEventHandler OnButtonClick;
+        
+        public virtual extern event _DDfgridEvents_OnDbClickEventHandler OnDbClick;
+        
         /// <summary>
         /// PreserveSig keeps each native signature as written, so return values such as the int
         /// below arrive as the native method gives them. Check them instead of expecting an

@@ -12,6 +12,10 @@ namespace DFGRIDLib
     [ComImport, TypeLibType(0x1010), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("28DB6A73-5028-437D-B64E-213D7F5D2C4C")]
     public interface _DDfgrid
     {
+        [DispId(1)]
+        short NumRows { get; set; }
+        [DispId(2)]
+        short NumCols { get; set; }
         /// <summary>
         /// PreserveSig means the declared return is the dispatch result itself; failures surface as
         /// COM exceptions from IDispatch rather than through this int.
