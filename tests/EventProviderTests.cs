@@ -21,6 +21,17 @@ public class EventProviderTests
     }
 
     [Fact]
+    public void EveryMemberOfTheCoclassIsACallIntoTheControl()
+    {
+        // The runtime routes a coclass member to the control, or an event to its provider, only
+        // when the member is an internal call: any other member has no body to run.
+        foreach (var method in typeof(DfgridClass).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+        {
+            Assert.True((method.MethodImplementationFlags & MethodImplAttributes.InternalCall) != 0, method.Name);
+        }
+    }
+
+    [Fact]
     public void SubscriptionsAdviseSinksThatRelayTheControlsEvents()
     {
         var control = new ConnectionPointStandIn();

@@ -14,21 +14,39 @@ namespace DFGRIDLib {
     [ComImport()]
     public class DfgridClass : _DDfgrid, Dfgrid, _DDfgridEvents_Event {
         [DispId(1)]
-        public virtual extern short NumRows { get; set; }
+        public virtual extern short NumRows
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            set;
+        }
         
         [DispId(2)]
-        public virtual extern short NumCols { get; set; }
+        public virtual extern short NumCols
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            set;
+        }
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnExecuteUserFuncEventHandler OnExecuteUserFunc;
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnClickEventHandler OnClick;
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnActivePageEventHandler OnActivePage;
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnModifiedEventHandler OnModified;
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnButtonClickEventHandler OnButtonClick;
         
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern event _DDfgridEvents_OnDbClickEventHandler OnDbClick;
         
         /// <summary>
