@@ -1,11 +1,5 @@
 namespace AxDFGRIDLib
 {
-    //22222222222222222222222222222222222222222222222222222222222222222222222222
-    //222       THis is exposed events of DFGRID OCX                         222
-    //222                                                                    222
-    //22222222222222222222222222222222222222222222222222222222222222222222222222
-
-
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
