@@ -46,11 +46,11 @@ namespace DFGRIDLib
             }
         }
 
-        public void OnButtonClick(int row, int col, int mRow, int mCol, bool bTotal, string szVal)
+        public void OnButtonClick(int row, int col, int type, int index, bool bState, string szVal)
         {
             if (this.m_OnButtonClickDelegate != null)
             {
-                this.m_OnButtonClickDelegate(row, col, mRow, mCol, bTotal, szVal);
+                this.m_OnButtonClickDelegate(row, col, type, index, bState, szVal);
             }
         }
 
@@ -71,22 +71,22 @@ namespace DFGRIDLib
         }
 
         /// <summary>
-        /// bProcessed and vRetVal are passed by ref so the handler's values flow back to the grid;
+        /// paratype and funcResult are passed by ref so the handler's values flow back to the grid;
         /// with no handler they return unchanged.
         /// </summary>
-        public void OnExecuteUserFunc(string szFuncName, string szScript, short nType, short nParent, ref int bProcessed, ref object vRetVal)
+        public void OnExecuteUserFunc(string name, string funcpara, short rettype, short paranum, ref int paratype, ref object funcResult)
         {
             if (this.m_OnExecuteUserFuncDelegate != null)
             {
-                this.m_OnExecuteUserFuncDelegate(szFuncName, szScript, nType, nParent, ref bProcessed, ref vRetVal);
+                this.m_OnExecuteUserFuncDelegate(name, funcpara, rettype, paranum, ref paratype, ref funcResult);
             }
         }
 
-        public void OnModified(short nVelxPos, short nVelxAct, string szVal)
+        public void OnModified(short row, short col, string szVal)
         {
             if (this.m_OnModifiedDelegate != null)
             {
-                this.m_OnModifiedDelegate(nVelxPos, nVelxAct, szVal);
+                this.m_OnModifiedDelegate(row, col, szVal);
             }
         }
     }
