@@ -33,9 +33,9 @@ namespace DFGRIDLib
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface identifier passed to FindConnectionPoint to pick the control's event
             // connection point.
-            global::System.Guid tmp = new global::System.Guid(new byte[] {33, 208, 32, 27, 29, 5, 83, 72, 155, 171, 248, 147, 111, 85, 249, 213});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            global::System.Guid eventsIid = typeof(global::DFGRIDLib._DDfgridEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsIid, out pCP);
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
