@@ -9,7 +9,7 @@ namespace DFGRIDLib
     /// DispId on each member, so a DispId, not the member name or order, selects the method.
     /// Changing a DispId calls a different method or fails at run time.
     /// </summary>
-    [ComImport, TypeLibType(0x1010), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("28DB6A73-5028-437D-B64E-213D7F5D2C4C")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("28DB6A73-5028-437D-B64E-213D7F5D2C4C")]
     public interface _DDfgrid
     {
         [DispId(1)]
