@@ -200,8 +200,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoAddUserFunction", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoAddUserFunction(functype, funcname, rttype, paranum, ref paratype, funchelp);
-            return retVal__;
+            return ocx.DoAddUserFunction(functype, funcname, rttype, paranum, ref paratype, funchelp);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.CreateGrid"]/*' />
@@ -223,8 +222,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetItemSelect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal__ = ocx.GetItemSelect(nRow, nCol);
-            return retVal__;
+            return ocx.GetItemSelect(nRow, nCol);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.Clear"]/*' />
@@ -249,8 +247,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoSetPageGridActionType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoSetPageGridActionType(m_PageIndex, nRowIndex, nColIndex, nActionType, lpszCaption, nActionNums, nShowType);
-            return retVal__;
+            return ocx.DoSetPageGridActionType(m_PageIndex, nRowIndex, nColIndex, nActionType, lpszCaption, nActionNums, nShowType);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.DoGetPageGridActionType"]/*' />
@@ -263,8 +260,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoGetPageGridActionType", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoGetPageGridActionType(m_PageIndex, nRowIndex, nColIndex, ref nType, ref nCount);
-            return retVal__;
+            return ocx.DoGetPageGridActionType(m_PageIndex, nRowIndex, nColIndex, ref nType, ref nCount);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.DoSetCombox"]/*' />
@@ -277,8 +273,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoSetCombox", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoSetCombox(nRow, nCol, lpzString, indexsheet);
-            return retVal__;
+            return ocx.DoSetCombox(nRow, nCol, lpzString, indexsheet);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.DoSetBottun"]/*' />
@@ -289,8 +284,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoSetBottun", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoSetBottun(nRow, nCol, indexsheet);
-            return retVal__;
+            return ocx.DoSetBottun(nRow, nCol, indexsheet);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.DoSetPageInsertRow"]/*' />
@@ -372,8 +366,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoSetBkBmpByFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoSetBkBmpByFile(m_SheetIndex, picFile);
-            return retVal__;
+            return ocx.DoSetBkBmpByFile(m_SheetIndex, picFile);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.DoSetLink"]/*' />
@@ -408,8 +401,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoAddUserFunctionSheet", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoAddUserFunctionSheet(functype, funcname, rttype, paranum, ref paratype, funchelp, m_SheetIndex);
-            return retVal__;
+            return ocx.DoAddUserFunctionSheet(functype, funcname, rttype, paranum, ref paratype, funchelp, m_SheetIndex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.AboutBox"]/*' />
@@ -432,8 +424,7 @@ namespace AxDFGRIDLib
                 throw new AxHost.InvalidActiveXStateException("OnImport", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The bool from the control is returned unchanged. false does not throw here.
-            bool retVal__ = ocx.OnImport(path);
-            return retVal__;
+            return ocx.OnImport(path);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetFontName"]/*' />
@@ -444,8 +435,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFontName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal__ = ocx.GetFontName(row, col, sheetindex);
-            return retVal__;
+            return ocx.GetFontName(row, col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetCellFontSize"]/*' />
@@ -458,8 +448,7 @@ namespace AxDFGRIDLib
             }
             // The int comes straight from the control. SetSelectFontSize takes the same int type,
             // so a value read here can be written back without a cast.
-            int retVal__ = ocx.GetCellFontSize(row, col, sheetindex);
-            return retVal__;
+            return ocx.GetCellFontSize(row, col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.SetSelectFontName"]/*' />
@@ -527,8 +516,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectBold", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal__ = ocx.GetSelectBold(row, col, sheetindex);
-            return retVal__;
+            return ocx.GetSelectBold(row, col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetSelectUnderline"]/*' />
@@ -539,8 +527,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectUnderline", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.GetSelectUnderline(row, col, sheetindex);
-            return retVal__;
+            return ocx.GetSelectUnderline(row, col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetSelectItalic"]/*' />
@@ -551,8 +538,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetSelectItalic", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.GetSelectItalic(row, col, sheetindex);
-            return retVal__;
+            return ocx.GetSelectItalic(row, col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.OnMerge"]/*' />
@@ -642,8 +628,7 @@ namespace AxDFGRIDLib
             }
             // The height is short, so values above 32767 cannot come back from here. Pair it with
             // SetRowHeight, which takes the same type.
-            short retVal__ = ocx.GetRowHeight(row, sheetindex);
-            return retVal__;
+            return ocx.GetRowHeight(row, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetColWidth"]/*' />
@@ -655,8 +640,7 @@ namespace AxDFGRIDLib
                 throw new AxHost.InvalidActiveXStateException("GetColWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The width is short, matching SetColWidth and SetSelectColWidth.
-            short retVal__ = ocx.GetColWidth(col, sheetindex);
-            return retVal__;
+            return ocx.GetColWidth(col, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.SetRowHeight"]/*' />
@@ -759,8 +743,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("DoSetCellBmpByFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.DoSetCellBmpByFile(row, col, nShow, strFileName, sheetindex);
-            return retVal__;
+            return ocx.DoSetCellBmpByFile(row, col, nShow, strFileName, sheetindex);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.OnSetPenStyle"]/*' />
@@ -808,8 +791,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("OpenFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal__ = ocx.OpenFile(fileName);
-            return retVal__;
+            return ocx.OpenFile(fileName);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.SaveFile"]/*' />
@@ -821,8 +803,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal__ = ocx.SaveFile(fileName);
-            return retVal__;
+            return ocx.SaveFile(fileName);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.OnFormatDrawGrid"]/*' />
@@ -916,8 +897,7 @@ namespace AxDFGRIDLib
             }
             // The current row is returned as short. Widen it before passing it to the int page
             // methods.
-            short retVal__ = ocx.GetGridRow();
-            return retVal__;
+            return ocx.GetGridRow();
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetGridCol"]/*' />
@@ -928,8 +908,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetGridCol", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short retVal__ = ocx.GetGridCol();
-            return retVal__;
+            return ocx.GetGridCol();
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.OnDeleterow"]/*' />
@@ -1008,8 +987,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetUserFunctionResult", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal__ = ocx.GetUserFunctionResult(funcname, funcpara);
-            return retVal__;
+            return ocx.GetUserFunctionResult(funcname, funcpara);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetFormulaText"]/*' />
@@ -1022,8 +1000,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetFormulaText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal__ = ocx.GetFormulaText(nRow, nCol);
-            return retVal__;
+            return ocx.GetFormulaText(nRow, nCol);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.GetItemText"]/*' />
@@ -1036,8 +1013,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetItemText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal__ = ocx.GetItemText(nRow, nCol);
-            return retVal__;
+            return ocx.GetItemText(nRow, nCol);
         }
 
         /// <include file='Output\DFGRID.xml' path='doc/members/member[@name="M:CAxDfgrid.OnSetPen"]/*' />
@@ -1132,8 +1108,7 @@ namespace AxDFGRIDLib
             {
                 throw new AxHost.InvalidActiveXStateException("OnExporte", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal__ = ocx.OnExporte(path);
-            return retVal__;
+            return ocx.OnExporte(path);
         }
 
         /// <summary>
